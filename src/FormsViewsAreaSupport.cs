@@ -24,10 +24,9 @@ namespace MvcAreasForEPiServer.Forms
         public EpiserverFormsRazorViewEngine()
         {
             //add support for area partial (shared) views in area folders
-            var areaPartialViewFormats = AreaPartialViewLocationFormats.Union(new[] {
+            this.AreaPartialViewLocationFormats = AreaPartialViewLocationFormats.Union(new[] {
                     "~/Areas/{2}/Views/Shared/ElementBlocks/{0}.cshtml",
                 }).ToArray();
-            this.AreaPartialViewLocationFormats = areaPartialViewFormats;
         }
     }
 
@@ -42,10 +41,9 @@ namespace MvcAreasForEPiServer.Forms
         public EpiserverFormsWebFormViewEngine()
         {
             //add support for area partial (shared) views in area folders
-            var areaPartialViewFormats = AreaPartialViewLocationFormats.Union(new[] {
+            this.AreaPartialViewLocationFormats = AreaPartialViewLocationFormats.Union(new[] {
                     "~/Areas/{2}/Views/Shared/ElementBlocks/{0}.ascx",
                 }).ToArray();
-            this.AreaPartialViewLocationFormats = areaPartialViewFormats;
         }
     }
 }
